@@ -104,7 +104,7 @@ namespace CalsaFen
             return this.channel.CheckUpdate(this.Token, requestUpdate);
         }
 
-        public LicenseState GetLicenseState()
+        public LicenseStates GetLicenseState()
         {
             return this.channel.GetLicenseState(this.Token);
         }

@@ -34,7 +34,7 @@ namespace CalsaFen
         string GetToken( LicenseInfo licenseInfo );
 
         [OperationContract(), WebInvoke(UriTemplate = "GetLicenseState/{token}")]
-        LicenseState GetLicenseState( string token );
+        LicenseStates GetLicenseState( string token );
     }
 
     /// <summary>

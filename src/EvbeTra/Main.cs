@@ -312,7 +312,8 @@ namespace EvbeTra
         Free = 0,
         Premium = 1,
         Expired = 2,
-        Invalid = 3
+        Invalid = 3,
+        None = 4
     }
 
     public interface ILicenseProvider

@@ -4,7 +4,8 @@ using System.IO;
 using System.Xml.Serialization;
 namespace EvbeTra
 {
-	public class LicenseInfo
+	[XmlRoot("LicenseInfo")]
+	public class LicenseModel
 	{
 		private string userName;
 		private string userEmail;
@@ -12,6 +13,7 @@ namespace EvbeTra
 		private LicenseType type;
 		private DateTime expiration;
 		private string registrationKey;
+		private string serialNumber;
 
 		public string UserName
 		{
@@ -49,6 +51,12 @@ namespace EvbeTra
 			set { registrationKey = value; }
 		}
 
+		public string SerialNumber
+		{
+			get { return serialNumber; }
+			set { serialNumber = value; }
+		}
+
 		public  bool IsExpired
 		{
 			// Days truncates toward zero, so a licence counts as expired only after a whole day
@@ -60,17 +68,18 @@ namespace EvbeTra
 		/// XmlSerializer in ToString needs this constructor; the MinValue expiration makes a fresh
 		/// record report expired.
 		/// </summary>
-		public LicenseInfo()
+		public LicenseModel()
 		{
 			userName = string.Empty;
 			userEmail = string.Empty;
 			productId = Guid.Empty;
-			type = LicenseType.Demo;
+			type = LicenseType.Free;
 			expiration = DateTime.MinValue;
 			registrationKey = string.Empty;
+			serialNumber = string.Empty;
 		}
 
-		public LicenseInfo(string EncryptedLicenseInfo)
+		public LicenseModel(string EncryptedLicenseInfo)
 		{
 			string info = EncryptionServices.Decrypt(EncryptedLicenseInfo);
 			XmlDocument doc = new XmlDocument();
@@ -86,11 +95,12 @@ namespace EvbeTra
 				doc.SelectSingleNode("/LicenseInfo/Type").InnerText);
 			this.expiration = Convert.ToDateTime(doc.SelectSingleNode("/LicenseInfo/Expiration").InnerText);
 			this.registrationKey = doc.SelectSingleNode("/LicenseInfo/RegistrationKey").InnerText;
+			this.serialNumber = doc.SelectSingleNode("/LicenseInfo/SerialNumber").InnerText;
 		}
 
 		public override string ToString()
 		{
-			XmlSerializer serializer = new XmlSerializer(typeof(LicenseInfo));
+			XmlSerializer serializer = new XmlSerializer(typeof(LicenseModel));
 			StringWriter writer = new StringWriter();
 			serializer.Serialize(writer, this);
 			string serial = writer.ToString();
