@@ -10,6 +10,11 @@ namespace EvbeTra
     /// </summary>
     class Export : IDisposable
     {
+        /// <summary>
+        /// Shown instead of an encrypted page's text while the user is anonymous.
+        /// </summary>
+        public const string EncryptedNotice = "Encrypted page can not be displayed without logging into the application.";
+
         private RichTextBoxEx richTextBox;
         private string fileName;
         private RichTextBoxStreamType fileType;
@@ -106,7 +111,7 @@ namespace EvbeTra
             // Encrypted pages are replaced by a notice while the user is anonymous.
             if (page.Encrypted && Settings.Load().IsAnonymous)
             {
-                richTextBox.AppendText("Encrypted page can not be displayed without logging into the application.");
+                richTextBox.AppendText(EncryptedNotice);
                 return;
             }
 

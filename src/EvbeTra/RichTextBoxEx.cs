@@ -61,6 +61,9 @@ namespace EvbeTra
 
         private bool IsLink(int index)
         {
+            if (index < 0 || index >= this.TextLength)
+                return false;
+
             this.Select(index, 1);
             if (this.SelectedText == "\n")
                 return false;

@@ -34,6 +34,14 @@ namespace EvbeTra.Tests
             return folder;
         }
 
+        /// <summary>
+        /// A form's designer field.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public static License LoadLicense(LicenseModel model)
         {
             typeof(License).GetField("license", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
