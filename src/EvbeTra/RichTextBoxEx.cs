@@ -31,6 +31,16 @@ namespace EvbeTra
             this.SelectionFont = new Font(font, style);
         }
 
+        /// <summary>
+        /// Appends at the very end. Mono's own AppendText puts the text before the line break
+        /// that a pasted paragraph leaves at the end, so what follows lands one character early.
+        /// </summary>
+        public new void AppendText(string text)
+        {
+            this.Select(this.TextLength, 0);
+            this.SelectedText = text;
+        }
+
         protected override void OnMouseUp(MouseEventArgs mevent)
         {
             base.OnMouseUp(mevent);

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace EvbeTra
@@ -20,6 +21,7 @@ namespace EvbeTra
             ucIndex1.AddNewPage = new AddNewPageDelegate(AddNewPage);
             ucIndex1.DeletePage = new DeletePageDelegate(DeletePage);
             ucIndex1.PropertiesPage = new PropertiesPageDelegate(PropertiesPage);
+            notifyIcon1.Icon = this.Icon;
         }
 
         #region Pages
@@ -123,14 +125,84 @@ namespace EvbeTra
             }
         }
 
+        /// <summary>
+        /// Appends the clipboard's content to the open page.
+        /// </summary>
+        private void PasteClipboard()
+        {
+            if (currentPage == null || richTextBoxEx1.ReadOnly)
+                return;
+
+            richTextBoxEx1.Select(richTextBoxEx1.TextLength, 0);
+            richTextBoxEx1.Paste();
+            richTextBoxEx1.Modified = true;
+        }
+
+        /// <summary>
+        /// Saves the open page, asks where to export and writes the pages there.
+        /// </summary>
+        private void ExportPages(Action<Export> exportPages)
+        {
+            SavePage();
+
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Rich Text Format (*.rtf)|*.rtf";
+            dialog.DefaultExt = "rtf";
+
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+
+            using (Export export = new Export(dialog.FileName, RichTextBoxStreamType.RichText))
+                exportPages(export);
+        }
+
         #endregion
+
+        /// <summary>
+        /// Offers a newer version when the service has one; says nothing when it can't be reached.
+        /// </summary>
+        private void CheckForUpdates()
+        {
+            try
+            {
+                if (frmUpdateAvailable.CheckForUpdate() != null)
+                    new frmUpdateAvailable().ShowDialog(this);
+            }
+            catch (Exception exp)
+            {
+                Utility.LogMessage(this.GetType(), LogMessageSeverity.ErrorLogOnly, exp, "Unable to check for updates.");
+            }
+        }
+
+        private void RestoreWindow()
+        {
+            notifyIcon1.Visible = false;
+            this.Show();
+            if (this.WindowState == FormWindowState.Minimized)
+                this.WindowState = FormWindowState.Normal;
+            this.Activate();
+        }
 
         #region Windows Events
 
         private void frmMain_Load(object sender, EventArgs e)
         {
+            Settings settings = Settings.Load();
+
+            if (!settings.WinSize.IsEmpty)
+            {
+                this.Location = settings.WinLocation;
+                this.Size = settings.WinSize;
+            }
+
+            if (!string.IsNullOrEmpty(settings.DefaultFont))
+                richTextBoxEx1.Font = new Font(settings.DefaultFont, settings.DefaultFontSize);
+
             ucIndex1.Load();
             ucIndex1.SelectPage(ucIndex1.HomePage);
+
+            if (settings.CheckForUpdates)
+                CheckForUpdates();
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -138,6 +210,48 @@ namespace EvbeTra
             SavePage();
             // Keeps the nodes' expanded marks.
             ucIndex1.Save();
+
+            Settings settings = Settings.Load();
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            settings.WinLocation = bounds.Location;
+            settings.WinSize = bounds.Size;
+            settings.Save();
+        }
+
+        private void frmMain_Resize(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized && Settings.Load().MinimizeToTray)
+            {
+                notifyIcon1.Visible = true;
+                this.Hide();
+            }
+        }
+
+        private void notifyIcon1_Click(object sender, EventArgs e)
+        {
+            RestoreWindow();
+        }
+
+        private void exportPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExportPages(export => export.ExportPage(ucIndex1.CurrentNode));
+        }
+
+        private void exportSectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExportPages(export => export.ExportSection(ucIndex1.CurrentNode));
+        }
+
+        private void exportAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExportPages(export => export.ExportAll(ucIndex1.Nodes));
+        }
+
+        private void autoPasteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmClipboardMonitor monitor = new frmClipboardMonitor();
+            monitor.Paste = new frmClipboardMonitor.PasteDelegate(PasteClipboard);
+            monitor.Show(this);
         }
 
         private void richTextBoxEx1_LinkClicked(object sender, LinkClickedEventArgs e)
@@ -181,12 +295,7 @@ namespace EvbeTra
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == WinAPI.WM_SHOWFIRSTINSTANCE)
-            {
-                this.Show();
-                if (this.WindowState == FormWindowState.Minimized)
-                    this.WindowState = FormWindowState.Normal;
-                this.Activate();
-            }
+                RestoreWindow();
 
             base.WndProc(ref m);
         }

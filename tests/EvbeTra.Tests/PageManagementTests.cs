@@ -109,7 +109,6 @@ namespace EvbeTra.Tests
 
                 index.SelectPage("Home");
                 Assert.False(editor.ReadOnly);
-                main.Close();
             }
 
             Assert.Equal(stored, File.ReadAllText(Path.Combine(folder, "Secret.lnp")));
