@@ -33,6 +33,7 @@ namespace EvbeTra
             this.lblLicense = new System.Windows.Forms.Label();
             this.lblEdition = new System.Windows.Forms.Label();
             this.logoPictureBox = new System.Windows.Forms.PictureBox();
+            this.btnCheckUpdates = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -86,12 +87,23 @@ namespace EvbeTra
             this.logoPictureBox.TabIndex = 12;
             this.logoPictureBox.TabStop = false;
             // 
+            // btnCheckUpdates
+            // 
+            this.btnCheckUpdates.Location = new System.Drawing.Point(264, 190);
+            this.btnCheckUpdates.Name = "btnCheckUpdates";
+            this.btnCheckUpdates.Size = new System.Drawing.Size(110, 23);
+            this.btnCheckUpdates.TabIndex = 31;
+            this.btnCheckUpdates.Text = "Check for Updates";
+            this.btnCheckUpdates.UseVisualStyleBackColor = true;
+            this.btnCheckUpdates.Click += new System.EventHandler(this.btnCheckUpdates_Click);
+            // 
             // frmAboutBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(386, 219);
+            this.Controls.Add(this.btnCheckUpdates);
             this.Controls.Add(this.lblEdition);
             this.Controls.Add(this.lblLicense);
             this.Controls.Add(this.lblVersion);
@@ -120,5 +132,6 @@ namespace EvbeTra
         private System.Windows.Forms.Label lblVersion;
         private System.Windows.Forms.Label lblLicense;
         private System.Windows.Forms.Label lblEdition;
+        private System.Windows.Forms.Button btnCheckUpdates;
     }
 }
