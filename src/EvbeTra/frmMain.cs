@@ -21,6 +21,7 @@ namespace EvbeTra
             ucIndex1.AddNewPage = new AddNewPageDelegate(AddNewPage);
             ucIndex1.DeletePage = new DeletePageDelegate(DeletePage);
             ucIndex1.PropertiesPage = new PropertiesPageDelegate(PropertiesPage);
+            ucIndex1.PublishPage = new PublishPageDelegate(PublishPage);
             notifyIcon1.Icon = this.Icon;
         }
 
@@ -123,6 +124,15 @@ namespace EvbeTra
                 ucIndex1.RenameSelected(currentPage.Name);
                 Settings.Load().RefreshPageNames();
             }
+        }
+
+        private void PublishPage()
+        {
+            if (currentPage == null)
+                return;
+
+            SavePage();
+            new frmPublish(currentPage).ShowDialog(this);
         }
 
         /// <summary>

@@ -120,6 +120,8 @@ namespace ServiceStub
 
             if (!Authorized(context.Request))
             {
+                // The body is read first, so the client is not cut off while still sending it.
+                context.Request.InputStream.CopyTo(Stream.Null);
                 context.Response.StatusCode = 401;
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"EvbeTra publishing\"");
                 return;

@@ -10,7 +10,7 @@ namespace EvbeTra.Tests
 {
     public class RTFDocumentTests
     {
-        private static string PictureRtf()
+        internal static string PictureRtf()
         {
             using (Bitmap bitmap = new Bitmap(4, 4))
             using (MemoryStream ms = new MemoryStream())
