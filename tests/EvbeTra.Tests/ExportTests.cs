@@ -7,20 +7,6 @@ namespace EvbeTra.Tests
 {
     public class ExportTests
     {
-        private static void WritePage(string name, string text, bool encrypted)
-        {
-            Page page = Page.Load(Utility.GetDataPath(name));
-            using (RichTextBoxEx editor = new RichTextBoxEx())
-            {
-                editor.Text = text;
-                editor.Modified = true;
-                page.Encrypted = encrypted;
-                page.Update(editor);
-            }
-            page.Save();
-            Settings.Load().RefreshPageNames();
-        }
-
         private static string Exported(Action<Export, ucIndex> exportPages)
         {
             string file = Path.Combine(Path.GetTempPath(), "EvbeTra.Tests", Guid.NewGuid().ToString("N") + ".rtf");
@@ -37,9 +23,9 @@ namespace EvbeTra.Tests
         public void ExportWritesUnderlinedTitlesAndTextsInTreeOrder()
         {
             TestData.NewSeededDataFolder();
-            WritePage("Alpha", "alpha text", false);
-            WritePage("Beta", "beta text", false);
-            WritePage("Delta", "delta text", false);
+            TestData.WritePage("Alpha", "alpha text", false);
+            TestData.WritePage("Beta", "beta text", false);
+            TestData.WritePage("Delta", "delta text", false);
             using (ucIndex index = new ucIndex())
             {
                 index.Load();
@@ -74,7 +60,7 @@ namespace EvbeTra.Tests
         public void EncryptedPageExportedByAnonymousUserShowsTheNotice()
         {
             TestData.NewSeededDataFolder();
-            WritePage("Secret", "hidden words", true);
+            TestData.WritePage("Secret", "hidden words", true);
             Settings.Load().UserName = "Anonymous";
             try
             {

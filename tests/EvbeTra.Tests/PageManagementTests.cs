@@ -1,26 +1,10 @@
 using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace EvbeTra.Tests
 {
     public class PageManagementTests
     {
-        private static Page WritePage(string name, string text)
-        {
-            Page page = Page.Load(Utility.GetDataPath(name));
-            using (RichTextBoxEx editor = new RichTextBoxEx())
-            {
-                editor.Text = text;
-                editor.Modified = true;
-                page.Update(editor);
-            }
-            page.Save();
-            Settings.Load().RefreshPageNames();
-            return page;
-        }
-
         [Fact]
         public void PageNameMustBeGivenAndNew()
         {
@@ -57,7 +41,7 @@ namespace EvbeTra.Tests
         public void RenameMovesTheFileAndKeepsTheText()
         {
             string folder = TestData.NewSeededDataFolder();
-            WritePage("Beta", "beta text");
+            TestData.WritePage("Beta", "beta text", false);
 
             Page page = Page.Load(Utility.GetDataPath("Beta"));
             page.Name = "Gamma";
@@ -90,12 +74,12 @@ namespace EvbeTra.Tests
         public void AnonymousUserSeesTheNoticeAndCannotChangeTheEncryptedPage()
         {
             string folder = TestData.NewSeededDataFolder();
-            Page page = WritePage("Secret", "hidden words");
-            page.Encrypted = true;
-            page.Save();
+            TestData.WritePage("Secret", "hidden words", true);
             string stored = File.ReadAllText(Path.Combine(folder, "Secret.lnp"));
             TestData.LoadLicense(null).SaveFreeUser("Ada", "ada@example.org");
             Settings.Load().UserName = "Anonymous";
+            // No update check at the start, so no dialog can wait for an answer.
+            Settings.Load().CheckForUpdates = false;
 
             using (frmMain main = new frmMain())
             {

@@ -16,19 +16,6 @@ namespace EvbeTra.Tests
             this.service = service;
         }
 
-        private static Page WritePage(string name, string text)
-        {
-            Page page = Page.Load(Utility.GetDataPath(name));
-            using (RichTextBoxEx editor = new RichTextBoxEx())
-            {
-                editor.Text = text;
-                editor.Modified = true;
-                page.Update(editor);
-            }
-            page.Save();
-            return page;
-        }
-
         private static void ForgetCredentials()
         {
             typeof(Credentials).GetField("credentials", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -64,7 +51,7 @@ namespace EvbeTra.Tests
         {
             string folder = TestData.NewSeededDataFolder();
             ForgetCredentials();
-            Page page = WritePage("Memo", "memo text");
+            Page page = TestData.WritePage("Memo", "memo text", false);
 
             frmPublish.Publish(page, PublishingService.EvbeTra, "ada", "s3cret");
 
@@ -80,7 +67,7 @@ namespace EvbeTra.Tests
         {
             TestData.NewSeededDataFolder();
             ForgetCredentials();
-            Page page = WritePage("Draft", "draft text");
+            Page page = TestData.WritePage("Draft", "draft text", false);
             string stored = File.ReadAllText(Utility.GetDataPath("Draft"));
 
             Assert.Throws<WebException>(() => frmPublish.Publish(page, PublishingService.EvbeTra, "ada", ""));

@@ -35,6 +35,24 @@ namespace EvbeTra.Tests
         }
 
         /// <summary>
+        /// Writes a page with the text as an editor would, and lists it in Settings.PageNames.
+        /// </summary>
+        public static Page WritePage(string name, string text, bool encrypted)
+        {
+            Page page = Page.Load(Utility.GetDataPath(name));
+            using (RichTextBoxEx editor = new RichTextBoxEx())
+            {
+                editor.Text = text;
+                editor.Modified = true;
+                page.Encrypted = encrypted;
+                page.Update(editor);
+            }
+            page.Save();
+            Settings.Load().RefreshPageNames();
+            return page;
+        }
+
+        /// <summary>
         /// A form's designer field.
         /// </summary>
         public static T Field<T>(object owner, string name)
