@@ -18,6 +18,7 @@ namespace EvbeTra.Tests
                 settings.WinLocation = new Point(31, 42);
                 settings.WinSize = new Size(640, 480);
                 settings.DefaultFont = "DejaVu Serif";
+                settings.MinimizeToTray = true;
                 settings.Save();
 
                 Forget();
@@ -25,8 +26,7 @@ namespace EvbeTra.Tests
                 Assert.Equal(new Point(31, 42), read.WinLocation);
                 Assert.Equal(new Size(640, 480), read.WinSize);
                 Assert.Equal("DejaVu Serif", read.DefaultFont);
-                Assert.True(read.CheckForUpdates);
-                Assert.False(read.MinimizeToTray);
+                Assert.True(read.MinimizeToTray);
             }
             finally
             {
