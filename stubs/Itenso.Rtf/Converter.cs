@@ -92,13 +92,14 @@ namespace Itenso.Rtf.Converter.Html
 {
     public sealed class RtfHtmlConvertSettings
     {
+        /// <summary>
+        /// The pictures are named by the image converter the document was built with, which holds
+        /// the same adapter.
+        /// </summary>
         public RtfHtmlConvertSettings(IRtfVisualImageAdapter imageAdapter)
         {
-            ImageAdapter = imageAdapter;
             ConvertVisualHyperlinks = true;
         }
-
-        public IRtfVisualImageAdapter ImageAdapter { get; private set; }
 
         /// <summary>
         /// When false, hyperlinks of the RTF text are written as plain text.

@@ -1,6 +1,4 @@
 // Stand-in for the Itenso RTF library (not served): only what EvbeTra's RTFDocument uses.
-using System;
-
 namespace Itenso.Rtf
 {
     /// <summary>
