@@ -35,7 +35,7 @@ namespace ServiceStub
             host.serviceHost = new WebServiceHost(service, new Uri(baseUrl + "CalsaFen/"));
             WebHttpBinding binding = new WebHttpBinding(WebHttpSecurityMode.None);
             binding.HostNameComparisonMode = HostNameComparisonMode.Exact;
-            host.serviceHost.AddServiceEndpoint(typeof(IService2), binding, string.Empty);
+            host.serviceHost.AddServiceEndpoint(typeof(IService2), binding, string.Empty).Behaviors.Add(new MonoDispatchBehavior());
             host.serviceHost.Open();
 
             host.listener = new HttpListener();

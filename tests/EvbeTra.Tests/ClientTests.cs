@@ -53,6 +53,19 @@ namespace EvbeTra.Tests
         }
 
         [Fact]
+        public void CrashReportWithoutATokenLandsWithItsWholeText()
+        {
+            Settings.Load().Token = null;
+            string report = "System.IO.IOException: \"/proc/x.rtf\"\n   at <Module>.Export ()";
+            using (Client client = new Client())
+                client.CrashReport(report);
+
+            Assert.Contains("token \n" + report, File.ReadAllText(Path.Combine(service.DataFolder, "crashreports.log")));
+            using (Client client = new Client())
+                Assert.NotNull(client.Version());
+        }
+
+        [Fact]
         public void LicenceStateIsAlwaysInvalid()
         {
             using (Client client = new Client())
