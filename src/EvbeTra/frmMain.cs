@@ -186,11 +186,13 @@ namespace EvbeTra
 
         private void RestoreWindow()
         {
-            notifyIcon1.Visible = false;
             this.Show();
             if (this.WindowState == FormWindowState.Minimized)
                 this.WindowState = FormWindowState.Normal;
             this.Activate();
+            // Hidden last: while it is shown again the form still reports Minimized, and frmMain_Resize
+            // leaves it alone only while the icon is visible.
+            notifyIcon1.Visible = false;
         }
 
         #region Windows Events
@@ -230,7 +232,7 @@ namespace EvbeTra
 
         private void frmMain_Resize(object sender, EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized && Settings.Load().MinimizeToTray)
+            if (this.WindowState == FormWindowState.Minimized && Settings.Load().MinimizeToTray && !notifyIcon1.Visible)
             {
                 notifyIcon1.Visible = true;
                 this.Hide();
