@@ -139,6 +139,7 @@ namespace EvbeTra
 
     protected bool dirty;
     protected bool encryptedChanged;
+    protected bool decryptFailed;
 
     protected string path;
 
@@ -211,7 +212,14 @@ namespace EvbeTra
     private void Encrypt()
     {
       // Rebuilds the stored fields from the readable ones just before serialising. When encryption
-      // is off the readable content is stored as it is.
+      // is off the readable content is stored as it is. A page that could not be decrypted keeps
+      // its stored fields, still encrypted, so the error shown in its place never overwrites them.
+      if (decryptFailed)
+      {
+        encrypted = true;
+        return;
+      }
+
       text = encrypted ? EncryptionServices.Encrypt(rtfText, AuthorizedUsers.Load().Master) : rtfText;
       words = encrypted ? EncryptionServices.Encrypt(plainText, AuthorizedUsers.Load().Master) : plainText;
     }
@@ -231,6 +239,7 @@ namespace EvbeTra
       {
         Utility.LogMessage(this.GetType(), LogMessageSeverity.ErrorLogOnly, ex, "Unable to decrypt page.");
         rtfText = "There was a problem decrypting the page.  The page can not be displayed due to possible corruption.";
+        decryptFailed = true;
       }
 
       try

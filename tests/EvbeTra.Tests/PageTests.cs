@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -33,6 +34,23 @@ namespace EvbeTra.Tests
                 read.Fill(editor);
                 Assert.Equal("launch codes 1234", editor.Text.TrimEnd('\n'));
             }
+        }
+
+        [Fact]
+        public void PageThatCannotBeDecryptedKeepsItsStoredTextWhenChanged()
+        {
+            TestData.NewDataFolder();
+            string stored = EncryptionServices.Encrypt("old secret", "the master key of another install");
+            File.WriteAllText(Utility.GetDataPath("Locked"), "<Page><PageId>" + Guid.NewGuid() + "</PageId><Text>" + stored + "</Text><Encrypted>true</Encrypted></Page>");
+
+            Page page = Page.Load(Utility.GetDataPath("Locked"));
+            page.Name = "Renamed";
+            page.Encrypted = false;
+            page.Save();
+
+            Page read = Page.Load(Utility.GetDataPath("Renamed"));
+            Assert.Equal(stored, read.Text);
+            Assert.True(read.Encrypted);
         }
 
         [Fact]
