@@ -77,6 +77,7 @@ namespace EvbeTra
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Download Manager";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDownload_FormClosing);
             this.Load += new System.EventHandler(this.frmDownload_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -132,6 +132,14 @@ namespace EvbeTra
             this.Close();
         }
 
+        private void frmDownload_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing the window stops the download as Stop does, so the thread never calls the
+            // closed form.
+            if (thrDownload != null)
+                thrDownload.Abort();
+        }
+
         private void frmDownload_Load(object sender, EventArgs e)
         {
             this.lblProgress.Text = "Download Starting";
