@@ -76,7 +76,8 @@ namespace EvbeTra
 
                     while ((line = configFile.ReadLine()) != null)
                     {
-                        string[] entry = line.Split(separator);
+                        // The password, the last field, keeps any '|' it holds.
+                        string[] entry = line.Split(separator, 3);
                         // Lines with fewer than three fields are skipped. A repeated service name
                         // throws, and the catch then ends reading, so the lines after it are not
                         // loaded.

@@ -53,13 +53,13 @@ namespace EvbeTra.Tests
             ForgetCredentials();
             Page page = TestData.WritePage("Memo", "memo text", false);
 
-            frmPublish.Publish(page, PublishingService.EvbeTra, "ada", "s3cret");
+            frmPublish.Publish(page, PublishingService.EvbeTra, "ada", "s3|cr|et");
 
-            Assert.DoesNotContain("s3cret", File.ReadAllText(Path.Combine(folder, "credentials.ini")));
+            Assert.DoesNotContain("s3|cr|et", File.ReadAllText(Path.Combine(folder, "credentials.ini")));
             ForgetCredentials();
             Credential login = Credentials.Load().Logins["EvbeTra"];
             Assert.Equal("ada", login.username);
-            Assert.Equal("s3cret", login.password);
+            Assert.Equal("s3|cr|et", login.password);
         }
 
         [Fact]
