@@ -32,6 +32,8 @@ namespace EvbeTra
 
         public void Dispose()
         {
+            if (this.richTextBox != null)
+                this.richTextBox.Dispose();
             this.richTextBox = null;
         }
 
@@ -100,8 +102,10 @@ namespace EvbeTra
             this.richTextBox.Select(start, pageName.Length);
             // Only the title is restyled, to 14-point underline in the current font family. The
             // selection is then collapsed to the start.
-            Font underline = new Font(richTextBox.SelectionFont.FontFamily, 14, FontStyle.Underline);
-            richTextBox.SelectionFont = underline;
+            using (Font underline = new Font(richTextBox.SelectionFont.FontFamily, 14, FontStyle.Underline))
+            {
+                richTextBox.SelectionFont = underline;
+            }
             this.richTextBox.Select(0, 0);
         }
 
@@ -120,10 +124,12 @@ namespace EvbeTra
             if (page.RtfText.Length > 0)
             {
                 Clipboard.Clear();
-                RichTextBoxEx document = new RichTextBoxEx();
-                page.Fill(document);
-                document.SelectAll();
-                document.Copy();
+                using (RichTextBoxEx document = new RichTextBoxEx())
+                {
+                    page.Fill(document);
+                    document.SelectAll();
+                    document.Copy();
+                }
                 int start = richTextBox.Text.Length;
                 this.richTextBox.Select(start, 0);
                 this.richTextBox.Paste();
