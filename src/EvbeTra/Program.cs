@@ -92,7 +92,11 @@ namespace EvbeTra
 
         static void ShowErrorBox(object sender, ThreadExceptionEventArgs eargs)
         {
-            DialogResult result = new frmExceptionBox(eargs.Exception).ShowDialog();
+            DialogResult result;
+            using (frmExceptionBox box = new frmExceptionBox(eargs.Exception))
+            {
+                result = box.ShowDialog();
+            }
 
             switch (result)
             {
