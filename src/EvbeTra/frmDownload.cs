@@ -54,7 +54,7 @@ namespace EvbeTra
                 return;
             }
 
-            PercentProgress = Convert.ToInt32((BytesRead * 100) / TotalBytes);
+            PercentProgress = Math.Min(100, Convert.ToInt32((BytesRead * 100) / TotalBytes));
             this.prgDownload.Value = PercentProgress;
             this.lblProgress.Text = "Downloaded " + BytesRead + " out of " + TotalBytes + " (" + PercentProgress + "%)";
         }
