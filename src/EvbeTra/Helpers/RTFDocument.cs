@@ -28,7 +28,7 @@ namespace EvbeTra.Helpers {
                 FileInfo fi = new FileInfo(fileName);
                 if (fi.Extension.Length == 0)
                     return fi.Name;
-                return fi.Name.Replace(fi.Extension, String.Empty);
+                return fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length);
             }
         }
 
