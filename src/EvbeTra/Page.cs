@@ -415,6 +415,7 @@ namespace EvbeTra
             catch (Exception ex)
             {
               Utility.LogMessage(this.GetType(), LogMessageSeverity.ErrorLogOnly, ex, "Unable to load rich text.");
+              ms.Position = 0;
               rtb.LoadFile(ms, RichTextBoxStreamType.PlainText);
             }
           }
