@@ -470,12 +470,12 @@ namespace EvbeTra
         // A citation begins with "<\" and must close with '>' on the same line; one without a
         // closing '>' is left unlinked. The link covers the text from the backslash up to the '>'.
         // For example, "<\ref>" at 0 links 4 characters starting at 1.
-        int iCiteEnd = rtb.Find("<\\", RichTextBoxFinds.None);
+        int iCiteStart = rtb.Find("<\\", RichTextBoxFinds.None);
 
-        while (iCiteEnd >= 0)
+        while (iCiteStart >= 0)
         {
           bool valid = false;
-          int iEnd = iCiteEnd + 1;
+          int iEnd = iCiteStart + 1;
           for (; iEnd < rtb.Text.Length; iEnd++)
           {
             if (rtb.Text[iEnd] == '>')
@@ -490,12 +490,12 @@ namespace EvbeTra
           }
           if (valid)
           {
-            rtb.Select(iCiteEnd + 1, iEnd - iCiteEnd - 1);
+            rtb.Select(iCiteStart + 1, iEnd - iCiteStart - 1);
             rtb.SetSelectionLink(true);
             rtb.Select(0, 0);
           }
 
-          iCiteEnd = rtb.Find("<\\", iCiteEnd + 1, RichTextBoxFinds.None);
+          iCiteStart = rtb.Find("<\\", iCiteStart + 1, RichTextBoxFinds.None);
         }
       }
 
