@@ -57,13 +57,13 @@ namespace EvbeTra.Helpers {
             Itenso.Rtf.IRtfDocument rtfDocument = InterpretRtf(rtfStructure, imageAdapter, physicalDirectory);
 
             //convert the rtf html
-            string htmlText = ConvertHmtl(rtfDocument, imageAdapter);
+            string htmlText = ConvertHtml(rtfDocument, imageAdapter);
 
             //convert embedded hyperlinks for ind:Pages and external urls
             htmlText = ConvertHyperlinks(htmlText);
 
             //save the html named after the current rtf file
-            SaveHmtl(physicalDirectory, FileNameWithoutExtension + ".html", htmlText);
+            SaveHtml(physicalDirectory, FileNameWithoutExtension + ".html", htmlText);
         }
 
         #region private members
@@ -116,7 +116,7 @@ namespace EvbeTra.Helpers {
             return rtfDocument;
         }
 
-        private string ConvertHmtl(Itenso.Rtf.IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter) {
+        private string ConvertHtml(Itenso.Rtf.IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter) {
             string htmlText;
             // convert
             try {
@@ -189,7 +189,7 @@ namespace EvbeTra.Helpers {
             return s;
         }
 
-        private void SaveHmtl(string directory, string htmlFileName, string htmlText) {
+        private void SaveHtml(string directory, string htmlFileName, string htmlText) {
             try {
                 // The path is directory, separator, then file name.
                 using (TextWriter textWriter = new StreamWriter(String.Format("{0}{1}{2}", directory, Path.DirectorySeparatorChar, htmlFileName))) {
