@@ -30,7 +30,7 @@ namespace EvbeTra
         #region Threaded Events
 
         private delegate void FinishedCallback(bool success);
-        private delegate void UpdateProgessCallback(long BytesRead, long TotalBytes);
+        private delegate void UpdateProgressCallback(long BytesRead, long TotalBytes);
 
         private void Finished(bool success)
         {
@@ -91,7 +91,7 @@ namespace EvbeTra
                     while ((bytesSize = strResponse.Read(downBuffer, 0, downBuffer.Length)) > 0)
                     {
                         strLocal.Write(downBuffer, 0, bytesSize);
-                        this.Invoke(new UpdateProgessCallback(this.UpdateProgress), new object[] { strLocal.Length, fileSize });
+                        this.Invoke(new UpdateProgressCallback(this.UpdateProgress), new object[] { strLocal.Length, fileSize });
                     }
 
                     success = true;
