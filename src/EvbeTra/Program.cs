@@ -9,8 +9,6 @@ namespace EvbeTra
 {
     static class Program
     {
-        private const int HWND_BROADCAST = 0xffff;
-
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -33,7 +31,7 @@ namespace EvbeTra
             }
 
             //Ask the running instance to show itself
-            WinAPI.PostMessage((IntPtr)HWND_BROADCAST, WinAPI.WM_SHOWFIRSTINSTANCE, IntPtr.Zero, IntPtr.Zero);
+            WinAPI.PostMessage((IntPtr)WinAPI.HWND_BROADCAST, WinAPI.WM_SHOWFIRSTINSTANCE, IntPtr.Zero, IntPtr.Zero);
         }
 
         private static void RunApplication()
