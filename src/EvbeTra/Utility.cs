@@ -227,7 +227,7 @@ namespace EvbeTra
 
         public static DateTime DateCompiled(Version v)
         {
-            DateTime dt = new DateTime(v.Build * 864000000000L + v.Revision * 20000000L).AddYears(1999);
+            DateTime dt = new DateTime(v.Build * TimeSpan.TicksPerDay + v.Revision * 20000000L).AddYears(1999);
             return dt.Subtract(new TimeSpan(1,0,0,0));
         }
  
