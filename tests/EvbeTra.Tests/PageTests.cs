@@ -40,7 +40,9 @@ namespace EvbeTra.Tests
         public void PageThatCannotBeDecryptedKeepsItsStoredTextWhenChanged()
         {
             TestData.NewDataFolder();
-            string stored = EncryptionServices.Encrypt("old secret", "the master key of another install");
+            // Not Base64, so it fails to decrypt every time; a cipher of another key gives garbage
+            // instead about once in 256 runs.
+            string stored = "damaged, not a cipher";
             File.WriteAllText(Utility.GetDataPath("Locked"), "<Page><PageId>" + Guid.NewGuid() + "</PageId><Text>" + stored + "</Text><Encrypted>true</Encrypted></Page>");
 
             Page page = Page.Load(Utility.GetDataPath("Locked"));
